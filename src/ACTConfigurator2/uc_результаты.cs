@@ -376,7 +376,7 @@ namespace ACTConfigurator2
         /// </summary>
         private short GetXLColour(HSSFWorkbook workbook, Color SystemColour)
         {
-            short s = HSSFColor.GREY_25_PERCENT.index;
+            short s = HSSFColor.Grey25Percent.Index;
 
             return s;
         }
@@ -560,7 +560,7 @@ namespace ACTConfigurator2
             grayStyle.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
             grayStyle.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
             grayStyle.FillForegroundColor = GetXLColour(hssfworkbook, Color.FromArgb(217, 217, 217));
-            grayStyle.FillPattern = NPOI.SS.UserModel.FillPatternType.SolidForeground;
+            grayStyle.FillPattern = NPOI.SS.UserModel.FillPattern.SolidForeground;
             grayStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
             grayStyle.VerticalAlignment = NPOI.SS.UserModel.VerticalAlignment.Center;
 
@@ -573,7 +573,7 @@ namespace ACTConfigurator2
             grayStyleSym.BorderLeft = NPOI.SS.UserModel.BorderStyle.None;
             grayStyleSym.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
             grayStyleSym.FillForegroundColor = GetXLColour(hssfworkbook, Color.FromArgb(217, 217, 217));
-            grayStyleSym.FillPattern = NPOI.SS.UserModel.FillPatternType.SolidForeground;
+            grayStyleSym.FillPattern = NPOI.SS.UserModel.FillPattern.SolidForeground;
             grayStyleSym.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
             grayStyleSym.VerticalAlignment = NPOI.SS.UserModel.VerticalAlignment.Center;
 
@@ -587,7 +587,7 @@ namespace ACTConfigurator2
             grayStyleTotOc.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
 
             grayStyleTotOc.FillForegroundColor = GetXLColour(hssfworkbook, Color.FromArgb(217, 217, 217));
-            grayStyleTotOc.FillPattern = NPOI.SS.UserModel.FillPatternType.SolidForeground;
+            grayStyleTotOc.FillPattern = NPOI.SS.UserModel.FillPattern.SolidForeground;
 
             // Стиль для значков квадратом по центру
             ICellStyle symCenterStyle = hssfworkbook.CreateCellStyle();
@@ -607,7 +607,7 @@ namespace ACTConfigurator2
             grayHeaderStyle.BorderLeft = NPOI.SS.UserModel.BorderStyle.None;
             grayHeaderStyle.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
             grayHeaderStyle.FillForegroundColor = GetXLColour(hssfworkbook, Color.FromArgb(217, 217, 217));
-            grayHeaderStyle.FillPattern = NPOI.SS.UserModel.FillPatternType.SolidForeground;
+            grayHeaderStyle.FillPattern = NPOI.SS.UserModel.FillPattern.SolidForeground;
             grayHeaderStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
             grayHeaderStyle.VerticalAlignment = NPOI.SS.UserModel.VerticalAlignment.Center;
 
@@ -1093,7 +1093,7 @@ namespace ACTConfigurator2
             cStyle.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
             cStyle.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
             cStyle.FillForegroundColor = GetXLColour(hssfworkbook, Color.FromArgb(217, 217, 217));
-            cStyle.FillPattern = NPOI.SS.UserModel.FillPatternType.SolidForeground;
+            cStyle.FillPattern = NPOI.SS.UserModel.FillPattern.SolidForeground;
             cStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
             cStyle.VerticalAlignment = NPOI.SS.UserModel.VerticalAlignment.Center;
 
@@ -1106,7 +1106,7 @@ namespace ACTConfigurator2
             grayStyle.BorderLeft = NPOI.SS.UserModel.BorderStyle.None;
             grayStyle.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
             grayStyle.FillForegroundColor = GetXLColour(hssfworkbook, Color.FromArgb(217, 217, 217));
-            grayStyle.FillPattern = NPOI.SS.UserModel.FillPatternType.SolidForeground;
+            grayStyle.FillPattern = NPOI.SS.UserModel.FillPattern.SolidForeground;
             grayStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
             grayStyle.VerticalAlignment = NPOI.SS.UserModel.VerticalAlignment.Center;
 
@@ -1119,7 +1119,7 @@ namespace ACTConfigurator2
             grayStyle2.BorderLeft = NPOI.SS.UserModel.BorderStyle.None;
             grayStyle2.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
             grayStyle2.FillForegroundColor = GetXLColour(hssfworkbook, Color.FromArgb(217, 217, 217));
-            grayStyle2.FillPattern = NPOI.SS.UserModel.FillPatternType.SolidForeground;
+            grayStyle2.FillPattern = NPOI.SS.UserModel.FillPattern.SolidForeground;
 
             ICellStyle endStyle = hssfworkbook.CreateCellStyle();
             endStyle.SetFont(cFont);
@@ -1330,7 +1330,7 @@ namespace ACTConfigurator2
             cStyle.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
             cStyle.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
             cStyle.FillForegroundColor = GetXLColour(hssfworkbook, Color.FromArgb(217, 217, 217));
-            cStyle.FillPattern = NPOI.SS.UserModel.FillPatternType.SolidForeground;
+            cStyle.FillPattern = NPOI.SS.UserModel.FillPattern.SolidForeground;
             cStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
             cStyle.VerticalAlignment = NPOI.SS.UserModel.VerticalAlignment.Center;
 
@@ -1357,7 +1357,7 @@ namespace ACTConfigurator2
             grayStyle2.BorderLeft = NPOI.SS.UserModel.BorderStyle.None;
             grayStyle2.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
             grayStyle2.FillForegroundColor = GetXLColour(hssfworkbook, Color.FromArgb(217, 217, 217));
-            grayStyle2.FillPattern = NPOI.SS.UserModel.FillPatternType.SolidForeground;
+            grayStyle2.FillPattern = NPOI.SS.UserModel.FillPattern.SolidForeground;
 
 
             ICellStyle centerStyle = hssfworkbook.CreateCellStyle();
@@ -1606,7 +1606,7 @@ namespace ACTConfigurator2
             cStyle.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
             cStyle.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
             cStyle.FillForegroundColor = GetXLColour(hssfworkbook, Color.FromArgb(217, 217, 217));
-            cStyle.FillPattern = NPOI.SS.UserModel.FillPatternType.SolidForeground;
+            cStyle.FillPattern = NPOI.SS.UserModel.FillPattern.SolidForeground;
             cStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
             cStyle.VerticalAlignment = NPOI.SS.UserModel.VerticalAlignment.Center;
 
@@ -1624,7 +1624,7 @@ namespace ACTConfigurator2
             grayStyle2.BorderLeft = NPOI.SS.UserModel.BorderStyle.None;
             grayStyle2.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
             grayStyle2.FillForegroundColor = GetXLColour(hssfworkbook, Color.FromArgb(217, 217, 217));
-            grayStyle2.FillPattern = NPOI.SS.UserModel.FillPatternType.SolidForeground;
+            grayStyle2.FillPattern = NPOI.SS.UserModel.FillPattern.SolidForeground;
 
             ICellStyle centerStyle = hssfworkbook.CreateCellStyle();
             centerStyle.SetFont(cFont);
