@@ -21,6 +21,19 @@ namespace DevExpress.XtraGrid
             AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
         }
 
+        // Mono's DataGridView shows empty cells when its BindingSource gets its list only after
+        // the grid was bound to it; binding the grid again then fills them.
+        public new object DataSource
+        {
+            get { return base.DataSource; }
+            set
+            {
+                base.DataSource = value;
+                BindingSource bs = value as BindingSource;
+                if (bs != null) bs.DataSourceChanged += (s, e) => { base.DataSource = null; base.DataSource = bs; };
+            }
+        }
+
         public Views.Base.BaseView MainView { get; set; }
 
         public List<Views.Base.BaseView> ViewCollection { get; } = new List<Views.Base.BaseView>();
