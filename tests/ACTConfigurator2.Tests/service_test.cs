@@ -16,7 +16,7 @@ namespace ACTConfigurator2.Tests
     public abstract class service_test : IDisposable
     {
         protected readonly string database = Path.GetTempFileName();
-        protected ServiceHost host;
+        protected readonly ServiceHost host;
         protected readonly ConfigService2Client csc = new ConfigService2Client();
         protected readonly uc_результаты uc = new uc_результаты();
         private readonly Form form = new Form();
