@@ -26,12 +26,11 @@ namespace ACTConfigurator2.Tests
         // last), and reads back the report it wrote.
         private ISheet print(string prefix, Action call, params Action<Form>[] dialogs)
         {
-            Directory.CreateDirectory(reports);
-            foreach (string old in Directory.GetFiles(reports, prefix + "*.xls")) File.Delete(old);
+            DateTime started = DateTime.Now.AddSeconds(-1);
 
             answering(call, dialogs.Concat(new[] { press("OK") }).ToArray());
 
-            string file = Directory.GetFiles(reports, prefix + "*.xls").Single();
+            string file = Directory.GetFiles(reports, prefix + "*.xls").Single(f => File.GetLastWriteTime(f) >= started);
             using (FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read))
             {
                 ISheet sheet = new HSSFWorkbook(fs).GetSheet("Лист1");
