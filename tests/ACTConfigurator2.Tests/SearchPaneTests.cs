@@ -1,4 +1,3 @@
-using System.Reflection;
 using System.Windows.Forms;
 using ACTConfigurator2;
 using Xunit;
@@ -9,18 +8,13 @@ namespace ACTConfigurator2.Tests
 {
     public class SearchPaneTests
     {
-        private static T field<T>(uc_результаты uc, string name)
-        {
-            return (T)typeof(uc_результаты).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(uc);
-        }
-
         [Fact]
         public void flip_search_pane_and_the_X_button_show_and_hide_the_pane()
         {
             uc_результаты uc = new uc_результаты();
-            SplitContainer split = field<SplitContainer>(uc, "splitContainer2");
-            Control pane = field<Control>(uc, "panelControl1");
-            TextBox search = field<TextBox>(uc, "textEdit1");
+            SplitContainer split = service_test.field<SplitContainer>(uc, "splitContainer2");
+            Control pane = service_test.field<Control>(uc, "panelControl1");
+            TextBox search = service_test.field<TextBox>(uc, "textEdit1");
 
             // The control starts with the pane hidden.
             Assert.True(split.Panel1Collapsed);
@@ -31,7 +25,7 @@ namespace ACTConfigurator2.Tests
             Assert.Equal("show", pane.Tag);
 
             search.Text = "Иван";
-            field<Button>(uc, "simpleButton1").PerformClick();
+            service_test.field<Button>(uc, "simpleButton1").PerformClick();
             Assert.True(split.Panel1Collapsed);
             Assert.Equal("hide", pane.Tag);
             Assert.Equal(string.Empty, search.Text);

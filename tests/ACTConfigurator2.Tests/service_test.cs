@@ -44,9 +44,14 @@ namespace ACTConfigurator2.Tests
             File.Delete(database);
         }
 
+        internal static T field<T>(uc_результаты control, string name)
+        {
+            return (T)typeof(uc_результаты).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+        }
+
         protected T field<T>(string name)
         {
-            return (T)typeof(uc_результаты).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(uc);
+            return field<T>(uc, name);
         }
 
         protected static string id(Guid g)
