@@ -1004,6 +1004,8 @@ namespace ACTConfigurator2
             // Экспортируем полученное в EXCEL
 
             string outFile = "ACT_ПолныйПротокол" + SNPTest + "_" + TestName + "_" + DateTime.Now.ToShortTimeString().Replace(":", "_") + ".xls";
+            // Знаки, недопустимые в имени файла (двоеточие, слеши), из ФИО и названия теста заменяются на "_"
+            outFile = string.Join("_", outFile.Split(Path.GetInvalidFileNameChars().Concat(":\\/".ToCharArray()).ToArray()));
 
             FileStream fo;
 

@@ -89,12 +89,14 @@ namespace ACTConfigurator2.Tests
             add_question(q2, "Когда проводят инструктаж?", 0, "До начала работ", "После работ");
             add_answer(result, q1, "Углекислотой", "1, 0, 0", 5);
             add_answer(result, q2, "После работ", "0, 1, 0", 3);
+            // The test name goes into the file name: its colon and slashes must not break the path.
+            csc.ExecuteSqlDirect("update ast_ConfigTestShadow set Name = 'Охрана труда: раздел 1/2\\А' where TestShadow_ID = '" + id(test1) + "'");
             uc.init_params();
 
             ISheet sheet = print("ACT_ПолныйПротокол", uc.print1);
 
             Assert.Equal("Учебный центр", cell(sheet, 0, 0));
-            Assert.Equal("Охрана труда", cell(sheet, 4, 3));
+            Assert.Equal("Охрана труда: раздел 1/2\\А", cell(sheet, 4, 3));
             Assert.Equal("Тестируемый", cell(sheet, 5, 3));
             Assert.Equal(new[] { "10м:00с", "01м:35с", DateTime.Parse("2026-12-01").ToShortDateString() }, cells(sheet, 7, 8, 10));
             Assert.Equal(new[] { "1", "Чем тушат электроустановки?", "Правильно", "ю", "5" }, cells(sheet, 9, 0, 1).Concat(cells(sheet, 9, 8, 10)));
