@@ -844,23 +844,23 @@ namespace ACTConfigurator2
 
                 // Создание ячеек данных вопроса
 
-                ICell c = dataRow.CreateCell((int)0);
+                ICell c = dataRow.CreateCell(0);
                 c.SetCellValue(n.ToString()); // номер
                 c.CellStyle = cStyle;
 
-                c = dataRow.CreateCell((int)1);
+                c = dataRow.CreateCell(1);
                 c.SetCellValue(dt3.Rows[NPP]["Name"].ToString()); // вопрос
                 c.CellStyle = cStyle;
 
-                c = dataRow.CreateCell((int)8);
+                c = dataRow.CreateCell(8);
                 c.SetCellValue(Otvet); // ответ
                 c.CellStyle = ceStyle;
 
-                c = dataRow.CreateCell((int)9);
+                c = dataRow.CreateCell(9);
                 c.SetCellValue((IsGood ? "ю" : "p")); // оценка - значок
                 c.CellStyle = symCenterStyle;
 
-                c = dataRow.CreateCell((int)10);
+                c = dataRow.CreateCell(10);
                 // Balls appear only for a correct answer. Otherwise the cell stays empty but keeps
                 // its border.
                 if (Otvet == "Правильно")
@@ -913,21 +913,21 @@ namespace ACTConfigurator2
 
                         // Создание ячеек данных варианта ответа
 
-                        c = dataRow.CreateCell((int)0);
+                        c = dataRow.CreateCell(0);
                         c.SetCellValue((IsCurrent ? "ю" : "p")); // номер
                         c.CellStyle = symStyle;
 
-                        c = dataRow.CreateCell((int)1);
+                        c = dataRow.CreateCell(1);
                         c.SetCellValue(dr2["Name"].ToString().Trim()); // вопрос
                         c.CellStyle = cStyle;
 
-                        c = dataRow.CreateCell((int)8);  // Ответ
+                        c = dataRow.CreateCell(8);  // Ответ
                         c.CellStyle = cStyle;
 
-                        c = dataRow.CreateCell((int)9);
+                        c = dataRow.CreateCell(9);
                         c.CellStyle = cStyle;
 
-                        c = dataRow.CreateCell((int)10);
+                        c = dataRow.CreateCell(10);
                         c.CellStyle = cStyle;
 
                         CellRangeAddress region2 = new CellRangeAddress(start_row_index + q_row, start_row_index + q_row, 1, 7);
@@ -998,7 +998,7 @@ namespace ACTConfigurator2
 
             IRow SignDataRow = sheet1.CreateRow(start_row_index + q_row);
 
-            ICell cs = SignDataRow.CreateCell((int)1);
+            ICell cs = SignDataRow.CreateCell(1);
             cs.SetCellValue(podpis);
 
             // Экспортируем полученное в EXCEL
@@ -1163,7 +1163,7 @@ namespace ACTConfigurator2
             row.GetCell(5).CellStyle = grayStyle2;
             row.GetCell(6).CellStyle = grayStyle2;
 
-            IRow row3 = sheet1.GetRow((int)6);
+            IRow row3 = sheet1.GetRow(6);
 
             row3.GetCell(0).CellStyle = cStyle;
             row3.GetCell(1).CellStyle = cStyle;
@@ -1229,7 +1229,7 @@ namespace ACTConfigurator2
 
             // This restyles the last written row so the table closes with a bottom border. With no
             // matching results n is 0, and this restyles template row 6, the column header.
-            IRow rown = sheet1.GetRow((int)start_row_index + n - 1);
+            IRow rown = sheet1.GetRow(start_row_index + n - 1);
 
             rown.GetCell(0).CellStyle = endStyle;
             rown.GetCell(1).CellStyle = endStyle2;
@@ -1248,7 +1248,7 @@ namespace ACTConfigurator2
 
             IRow SignDataRow = sheet1.CreateRow(start_row_index + n);
 
-            ICell cs = SignDataRow.CreateCell((int)0);
+            ICell cs = SignDataRow.CreateCell(0);
             cs.SetCellValue(podpis);
 
             // Экспортируем полученное в EXCEL
@@ -1518,7 +1518,7 @@ namespace ACTConfigurator2
 
             // This closes the table with a bottom border. With no printed rows it restyles
             // template row 4, the column header.
-            IRow rown = sheet1.GetRow((int)start_row_index + n - 1);
+            IRow rown = sheet1.GetRow(start_row_index + n - 1);
 
             rown.GetCell(0).CellStyle = grayStyle;
             rown.GetCell(1).CellStyle = endStyle2;
@@ -1775,7 +1775,7 @@ namespace ACTConfigurator2
 
             // This closes the table with a bottom border. With no printed rows it restyles
             // template row 4, the column header.
-            IRow rown = sheet1.GetRow((int)start_row_index + n - 1);
+            IRow rown = sheet1.GetRow(start_row_index + n - 1);
 
             rown.GetCell(0).CellStyle = grayStyle;
             rown.GetCell(1).CellStyle = endStyle2;
