@@ -296,8 +296,7 @@ namespace ACTConfigurator2
             {
                 DataRow dr1 = dt1.NewRow();
                 dr1["Result_ID"] = t.Result_ID;
-                // The string is converted back to Int32 by the column type when assigned.
-                dr1["TestNumber"] = t.TestNumber.ToString();
+                dr1["TestNumber"] = t.TestNumber;
                 dr1["TestName"] = t.TestName;
                 // The date is kept as text, so the grid sorts this column alphabetically.
                 dr1["TestDateTime"] = t.TestDateTime;
@@ -340,8 +339,7 @@ namespace ACTConfigurator2
         private string FormatMySeconds(int secs)
         {
             TimeSpan ts = TimeSpan.FromSeconds(secs);
-            string ResultString = string.Format("{0:D2}м:{1:D2}с", ts.Minutes, ts.Seconds);
-            return ResultString;
+            return string.Format("{0:D2}м:{1:D2}с", ts.Minutes, ts.Seconds);
         }
 
         /// <summary>
@@ -361,8 +359,7 @@ namespace ACTConfigurator2
                 return string.Empty;
             }
 
-            string ResultString = string.Format("{0:D2}м:{1:D2}с", ts.Minutes, ts.Seconds);
-            return ResultString;
+            return string.Format("{0:D2}м:{1:D2}с", ts.Minutes, ts.Seconds);
         }
 
 
@@ -376,9 +373,7 @@ namespace ACTConfigurator2
         /// </summary>
         private short GetXLColour(HSSFWorkbook workbook, Color SystemColour)
         {
-            short s = HSSFColor.Grey25Percent.Index;
-
-            return s;
+            return HSSFColor.Grey25Percent.Index;
         }
 
         /// <summary>
@@ -392,7 +387,7 @@ namespace ACTConfigurator2
 
             // Row heights are estimated only when the service reports exactly 1. Otherwise the
             // template's default height is kept.
-            bool UseRowHeightCorrection = (csc.GetUseReportsRowHeightCorrection() == 1 ? true : false);
+            bool UseRowHeightCorrection = csc.GetUseReportsRowHeightCorrection() == 1;
 
             Guid Result_ID = Guid.Parse((bindingSourceResults.Current as DataRowView)["Result_ID"].ToString());
 
@@ -892,10 +887,6 @@ namespace ACTConfigurator2
                 {
                     if (dr2["QuestionShadow_ID"].ToString() == dr02["QuestionShadow_ID"].ToString())
                     {
-                        bool sp = false;
-
-                        if (dr2["Name"].ToString().Length > 0) sp = (dr2["Name"].ToString()[0] == Convert.ToChar(" "));
-
                         bool IsCurrent = false;
 
                         if (result_answers.Contains(dr2["AnswerShadow_ID"].ToString())) IsCurrent = true;
