@@ -706,7 +706,7 @@ namespace ACTConfigurator2
 
             // Вывод вопросов тестируемого
 
-            row = sheet1.GetRow(8);
+            row = sheet1.GetRow(start_row_index);
             row.Cells[0].CellStyle = grayStyle;
             row.Cells[1].CellStyle = grayStyle;
             row.Cells[2].CellStyle = grayStyle;
